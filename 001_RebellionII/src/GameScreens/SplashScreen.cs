@@ -1,0 +1,93 @@
+using System;
+using RebEngine.GameComponents;
+using RebEngine.Managers;
+using Microsoft.Xna.Framework.Graphics;
+using RebEngine;
+using Microsoft.Xna.Framework;
+
+
+namespace RebellionII.GameScreens
+{
+    /// <summary>
+    /// Splash screen that leaves after 8 seconds of total game time or on Enter or Space.
+    /// </summary>
+    public class SplashScreen : GameScreen
+    {
+        /// <summary>
+        /// Static and based on TotalGameTime, which counts from game start and not from when this
+        /// screen appeared.
+        /// </summary>
+        static double delta;
+
+        public SplashScreen()
+            : base()
+        {
+            TransitionOnTime = TimeSpan.FromSeconds(1);
+            TransitionOffTime = TimeSpan.FromSeconds(1);
+        }
+
+        
+        
+        public override void LoadContent()
+        {
+            base.LoadContent();
+            TextureManager.AddTexture("splash");
+            TextureManager.AddTexture("starbackground");
+        }
+
+
+        public override void Initialize()
+        {
+        }
+
+        public override void Update(GameTime gameTime, bool otherScreenHasFocus, bool coveredByOtherScreen)
+        {
+            base.Update(gameTime, otherScreenHasFocus, coveredByOtherScreen);
+            delta = gameTime.TotalGameTime.TotalSeconds;
+
+            // The exit is at 8 seconds, while the caption counts down from 10, so it shows about 2
+            // when the screen leaves.
+            if (delta > 8)
+                ExitScreen();
+
+            // Removing and then re-adding each frame keeps exactly one subscription, because
+            // delegate equality matches the same target and method.
+            InputManager.Manager.Input.KeyPress -= new TomShane.Neoforce.Controls.KeyEventHandler(Input_KeyPress);
+            InputManager.Manager.Input.KeyPress += new TomShane.Neoforce.Controls.KeyEventHandler(Input_KeyPress);
+        }
+
+        void Input_KeyPress(object sender, TomShane.Neoforce.Controls.KeyEventArgs e)
+        {
+            if (e.Key == Microsoft.Xna.Framework.Input.Keys.Space || e.Key == Microsoft.Xna.Framework.Input.Keys.Enter)
+            {
+                ExitScreen();
+            }
+        }
+
+        public override void Draw(GameTime gameTime)
+        {
+            base.Draw(gameTime);
+
+
+            byte i = this.TransitionAlpha;
+            FullscreenRectangle = new Rectangle(0, 0, RebEngine.RebEngine.Device.Viewport.Width, 
+                RebEngine.RebEngine.Device.Viewport.Height);
+
+            // Example: at delta 3.4 the caption shows (int)6.6, which is 6.
+            string messageToDisplay = "Press Enter/Space to Continue or wait " + (int)(10 - delta) + " seconds";
+
+            // The SaveState mode restores the device render state after End.
+            ScreenManager.SpriteBatch.Begin(SpriteBlendMode.AlphaBlend, SpriteSortMode.Texture, SaveStateMode.SaveState);
+            ScreenManager.SpriteBatch.Draw(TextureManager.GetTexture("splash").BaseTexture as Texture2D, FullscreenRectangle, new Color(i, i, i));
+            ScreenManager.SpriteBatch.DrawString(ScreenManager.Font, messageToDisplay,                                         
+                                         new Vector2(RebEngine.RebEngine.Device.Viewport.Width / 2 - ScreenManager.Font.MeasureString(messageToDisplay).X / 2 ,
+                                         RebEngine.RebEngine.Device.Viewport.Height - 40),
+                                         Color.White);
+
+             ScreenManager.SpriteBatch.End();
+        }
+
+        Microsoft.Xna.Framework.Rectangle FullscreenRectangle;
+
+    }
+}

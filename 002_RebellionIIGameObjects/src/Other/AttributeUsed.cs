@@ -1,0 +1,3 @@
+namespace RebellionII.GameObjects.Other
+{
+}

@@ -1,0 +1,81 @@
+using System;
+using RebellionII.GameObjects.Units;
+
+namespace RebellionII.GameObjects.Units.Instances
+{
+    /// <summary>
+    /// A live copy of a unit type. It keeps its own unique id and a reference id pointing at the
+    /// BaseUnit it was made from.
+    /// </summary>
+    public class UnitInstance
+    {
+        /// <summary>
+        /// Shared counter for unique ids. Each constructor that assigns a unique id advances it by
+        /// one.
+        /// </summary>
+        public static int lastIDAssigned;
+
+        protected int iUniqueID;
+        protected int iReferenceID;
+        
+        /// <summary>
+        /// Returns the reference id of the unit type, not this copy's unique id.
+        /// </summary>
+        public int GetID
+        {
+            get
+            {
+                return this.iReferenceID;
+            }
+        }
+        
+        State eCurrentState;
+        protected int iExperience;
+
+        public UnitInstance()
+        {
+            iUniqueID = lastIDAssigned;
+            lastIDAssigned++;
+        }
+
+        /// <summary>
+        /// This constructor and the one with a State leave iUniqueID at 0 and do not advance
+        /// lastIDAssigned.
+        /// </summary>
+        public UnitInstance(BaseUnit item)
+        {
+            this.iReferenceID = item.iUniqueID;
+            this.eCurrentState = State.Normal;
+            iExperience = 0;
+        }
+
+        /// <summary>
+        /// GUID becomes the reference id, and the copy gets the next unique id.
+        /// </summary>
+        public UnitInstance(int GUID)
+        {
+            iUniqueID = lastIDAssigned;
+            iReferenceID = GUID;
+            lastIDAssigned++;
+        }
+
+
+
+        public UnitInstance(BaseUnit tempUnit, State temp)
+        {
+            if (tempUnit is CapitalShip)
+            {
+                throw(new NotSupportedException("Do not call UnitInstance with a CapitalShip. Use CapShipInstance"));
+            }
+
+            eCurrentState = temp;
+            iReferenceID = tempUnit.iUniqueID;
+        }
+
+        public int Experience
+        {
+            get { return iExperience; }
+            set { iExperience = value; }
+        }
+    }
+}

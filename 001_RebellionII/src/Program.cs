@@ -4,7 +4,6 @@ using Microsoft.Xna.Framework.Graphics;
 using System.Windows.Forms;
 using RebEngine.Managers;
 using RebEngine;
-using RebEngine.Sound;
 using RebellionII.GameScreens;
 using RebEngine.GameComponents;
 
@@ -30,6 +29,7 @@ namespace RebellionII
 
             // Chooses the editor or the menus, and is also passed to EngineManager.
             bool UniverseEditing = true;
+            if (Array.IndexOf(Environment.GetCommandLineArgs(), "--menus") >= 0) UniverseEditing = false;
 
             // Set [True] to open game in the Universe Editor.
 

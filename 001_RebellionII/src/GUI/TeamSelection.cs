@@ -1,6 +1,5 @@
 using TomShane.Neoforce.Controls;
 using RebEngine.Managers;
-using RebEngine.Managers.SceneManager;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 
@@ -20,6 +19,17 @@ namespace RebellionII.GUI
         Panel panel1, panel2;
         public Button ButtonOne { get; set; }
         public Button ButtonTwo { get; set; }
+
+        /// <summary>
+        /// The Team Favoured chooser's value: Even is Default, the others the team of that name.
+        /// </summary>
+        public RebellionII.GameObjects.TeamName TeamFavoured
+        {
+            get
+            {
+                return comboBox1.Text == "Even" ? RebellionII.GameObjects.TeamName.Default : (RebellionII.GameObjects.TeamName)System.Enum.Parse(typeof(RebellionII.GameObjects.TeamName), comboBox1.Text);
+            }
+        }
 
         /// <summary>
         /// Passing true locks the three choosers for viewing only; the window and buttons stay

@@ -5,8 +5,6 @@ using System.Collections.Generic;
 using RebEngine.Managers;
 using RebellionII.GameObjects.Map;
 using RebellionII.GameObjects.Other;
-using RebellionII.GameObjects.Unit;
-using RebellionII.GameObjects.Products;
 
 namespace RebellionII.GameObjects
 {

@@ -38,8 +38,8 @@ namespace RebellionII.GameObjects
             serverUniverse = RebEngine.RebEngine.ContentManager.Load<GameObjects.Map.Universe>("Content/XML/Universe");
             theTeams[(int)TeamName.Empire] = RebEngine.RebEngine.ContentManager.Load<Team>("Content/XML/Empire");
             theTeams[(int)TeamName.Alliance] = RebEngine.RebEngine.ContentManager.Load<Team>("Content/XML/Alliance");
-            theTeams[(int)TeamName.Hutt] = RebEngine.RebEngine.ContentManager.Load<Team>("Content/XML/Hutts");
-            theTeams[(int)TeamName.Smuggler] = RebEngine.RebEngine.ContentManager.Load<Team>("Content/XML/Smugglers");
+            theTeams[(int)TeamName.Hutts] = RebEngine.RebEngine.ContentManager.Load<Team>("Content/XML/Hutts");
+            theTeams[(int)TeamName.Smugglers] = RebEngine.RebEngine.ContentManager.Load<Team>("Content/XML/Smugglers");
 
             float fStartingAlliance, fStartingEmpire;
             List<int> lUnassignedCore = new List<int>();
@@ -47,7 +47,7 @@ namespace RebellionII.GameObjects
             List<int> lUnassignedRim = new List<int>();
             int j, i, k;
 
-            // Starting quotas are 13/7 for the favoured side and 10/10 for None, or 26/14 and
+            // Starting quotas are 13/7 for the favoured side and 10/10 for Default, or 26/14 and
             // 20/20 when doubled. Any other setting throws.
             switch (Properties.GameSettings.Default.TeamFavoured)
             {
@@ -59,7 +59,7 @@ namespace RebellionII.GameObjects
                     fStartingAlliance = 7.0f;
                     fStartingEmpire = 13.0f;
                     break;
-                case TeamName.None:
+                case TeamName.Default:
                     fStartingAlliance = 10.0f;
                     fStartingEmpire = 10.0f;
                     break;
@@ -99,25 +99,25 @@ namespace RebellionII.GameObjects
                 }
                 // Next(100) yields 0..99, so a chance c passes c+1 times in 100. A chance of 0
                 // still gives 1%, and 100 always passes.
-                if (Properties.GameSettings.Default.ChanceJediBonus >= rRandomMe.Next(100) && (x.Value.eSpecials & SystemSpecials.JediBasis) != SystemSpecials.JediBasis)
+                if (Properties.GameSettings.Default.ChanceJediBonus >= rRandomMe.Next(100) && (x.Value.eSpecials & SystemSpecials.JediBonus) != SystemSpecials.JediBonus)
                 {
-                    x.Value.eSpecials |= SystemSpecials.JediBasis;
+                    x.Value.eSpecials |= SystemSpecials.JediBonus;
                 }
-                if (Properties.GameSettings.Default.ChanceShipBonus >= rRandomMe.Next(100) && (x.Value.eSpecials & SystemSpecials.ShipyardBonus) != SystemSpecials.ShipyardBonus)
+                if (Properties.GameSettings.Default.ChanceShipBonus >= rRandomMe.Next(100) && (x.Value.eSpecials & SystemSpecials.ShipBonus) != SystemSpecials.ShipBonus)
                 {
-                    x.Value.eSpecials |= SystemSpecials.ShipyardBonus;
+                    x.Value.eSpecials |= SystemSpecials.ShipBonus;
                 }
-                if (Properties.GameSettings.Default.ChanceTroopBonus >= rRandomMe.Next(100) && (x.Value.eSpecials & SystemSpecials.TrainingBonus) != SystemSpecials.TrainingBonus)
+                if (Properties.GameSettings.Default.ChanceTroopBonus >= rRandomMe.Next(100) && (x.Value.eSpecials & SystemSpecials.TroopBonus) != SystemSpecials.TroopBonus)
                 {
-                    x.Value.eSpecials |= SystemSpecials.TrainingBonus;
+                    x.Value.eSpecials |= SystemSpecials.TroopBonus;
                 }
                 if (Properties.GameSettings.Default.ChanceFacilityBonus >= rRandomMe.Next(100) && (x.Value.eSpecials & SystemSpecials.FacilityBonus) != SystemSpecials.FacilityBonus)
                 {
                     x.Value.eSpecials |= SystemSpecials.FacilityBonus;
                 }
 
-                // Preset systems get allegiance 100 and use up their side's quota; Hutt and
-                // Smuggler have no quota. Only unassigned systems enter the per-sector pools.
+                // Preset systems get allegiance 100 and use up their side's quota; Hutts and
+                // Smugglers have no quota. Only unassigned systems enter the per-sector pools.
                 switch (x.Value.AssignTo)
                 {
                     case TeamName.Alliance:
@@ -128,13 +128,13 @@ namespace RebellionII.GameObjects
                         x.Value.SetDiplomacy(TeamName.Empire, 100);
                         fStartingEmpire--;
                         break;
-                    case TeamName.Hutt:
-                        x.Value.SetDiplomacy(TeamName.Hutt, 100);
+                    case TeamName.Hutts:
+                        x.Value.SetDiplomacy(TeamName.Hutts, 100);
                         break;
-                    case TeamName.Smuggler:
-                        x.Value.SetDiplomacy(TeamName.Smuggler, 100);
+                    case TeamName.Smugglers:
+                        x.Value.SetDiplomacy(TeamName.Smugglers, 100);
                         break;
-                    case TeamName.None:
+                    case TeamName.Default:
                         if (x.Value.eSectorType == SectorType.Core)
                         {
                             lUnassignedCore.Add(x.Key);

@@ -173,11 +173,13 @@ namespace RebellionII.GameScreens
             newWindow.MainWindow.Close();
 
             teamSelection.ButtonOne.Click += new TomShane.Neoforce.Controls.EventHandler(GenerateServer);
+            teamSelection.ButtonTwo.Click += (s, a) => teamSelection.MainWindow.Close();
         }
 
         private void GenerateServer(object sender, TomShane.Neoforce.Controls.EventArgs e)
         {
             GameServer gServer = new GameServer(RebEngine.Managers.EngineManager.Game);
+            Properties.GameSettings.Default.TeamFavoured = teamSelection.TeamFavoured;
             GameServer.GenerateUniverse();
             RebEngine.Managers.NetClientManager.Init("127.0.0.1");
 
@@ -195,10 +197,9 @@ namespace RebellionII.GameScreens
         /// </summary>
         private void JoinGameGUI(object sender, TomShane.Neoforce.Controls.EventArgs e)
         {
-            RebEngine.Managers.NetServerManager.Init();
-
             basicInputWindow = new InputWindow("Please enter the IP Address:", "Join", "Cancel");
             basicInputWindow.btn1.Click += new TomShane.Neoforce.Controls.EventHandler(AttemptJoin);
+            basicInputWindow.btn2.Click += (s, a) => basicInputWindow.MainWindow.Close();
 
             newWindow.MainWindow.Close();
         }
@@ -211,6 +212,7 @@ namespace RebellionII.GameScreens
             basicInputWindow.MainWindow.Close();
 
             teamSelection = new TeamSelection(true);
+            teamSelection.ButtonTwo.Click += (s, a) => teamSelection.MainWindow.Close();
         }
 
         

@@ -3,12 +3,10 @@ using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using RebEngine;
 using RebEngine.GameComponents;
-using RebEngine.GameComponents.DrawComponents;
 using RebEngine.Managers;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Units;
 
 namespace RebellionII.GameScreens
 {

@@ -16,7 +16,7 @@ namespace RebellionII.GameObjects.Units.Instances
             iReferenceID = GUID;
         }
 
-        public CapitalShipInstance(CapitalShip tempUnit):base(tempUnit,State.Normal)
+        public CapitalShipInstance(CapitalShip tempUnit):base(tempUnit)
         {
             iReferenceID=tempUnit.iUniqueID;
             // The troop and fighter lists exist only when the capacity is above zero. Otherwise

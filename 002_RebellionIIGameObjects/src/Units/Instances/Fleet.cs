@@ -33,6 +33,7 @@ namespace RebellionII.GameObjects.Units.Instances
 
         public void AddShips(Fleet secondFleet)
         {
+            capShips.AddRange(secondFleet.CapShipsList);
         }
 
         /// <summary>

@@ -1,0 +1,9 @@
+namespace RebEngine.GameComponents
+{
+    /// <summary>
+    /// The game's tick: a Timer.
+    /// </summary>
+    public class TickTimer : Timer
+    {
+    }
+}

@@ -38,6 +38,8 @@ namespace RebEngine
             Controls.Add(pgSystemPanel);
 
             ClientSize = new Size(1264, 768);
+            StartPosition = FormStartPosition.Manual;
+            Location = new Point(0, 0);
             UpdateSystemPanel();
         }
 

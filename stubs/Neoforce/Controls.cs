@@ -141,9 +141,9 @@ namespace TomShane.Neoforce.Controls
     /// <summary>A push button.</summary>
     public class Button : Control
     {
-        /// <summary>Makes a button for the manager.</summary>
+        /// <summary>Makes a button for the manager, its caption small enough for a 20 px button.</summary>
         public Button(Manager manager)
-            : base(manager, new WF.Button())
+            : base(manager, new WF.Button { Font = new System.Drawing.Font(System.Drawing.SystemFonts.DefaultFont.FontFamily, 7f) })
         {
             Native.Click += delegate
             {

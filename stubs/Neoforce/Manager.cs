@@ -11,8 +11,7 @@ namespace TomShane.Neoforce.Controls
     {
         private readonly WF.Control window;
 
-        /// <summary>Makes the manager for the game's window, which must already exist; the graphics
-        /// and skin are not needed.</summary>
+        /// <summary>Makes the manager for the game's existing window; graphics and skin go unused.</summary>
         public Manager(Game game, GraphicsDeviceManager graphics, string skin)
         {
             window = WF.Control.FromHandle(game.Window.Handle);

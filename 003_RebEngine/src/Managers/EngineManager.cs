@@ -29,7 +29,6 @@ namespace RebEngine.Managers
             // 1024x768, so that the menu's lowest entry (y 650) shows.
             graphics.PreferredBackBufferWidth = 1024;
             graphics.PreferredBackBufferHeight = 768;
-            Window.Title = title;
 
             RebEngine.ContentManager = new ContentManager(Services, AppDomain.CurrentDomain.BaseDirectory);
 
@@ -43,6 +42,10 @@ namespace RebEngine.Managers
                     e.GraphicsDeviceInformation.PresentationParameters.DeviceWindowHandle = RebEngine.myForm.XNAPanel.Handle;
                 };
                 RebEngine.myForm.FormClosed += delegate { Exit(); };
+            }
+            else
+            {
+                Window.Title = title;
             }
         }
 
@@ -58,7 +61,7 @@ namespace RebEngine.Managers
             {
                 // The editor's form is the window the user sees; the game window stays hidden.
                 Form fGameWindow = (Form)System.Windows.Forms.Control.FromHandle(Window.Handle);
-                fGameWindow.Shown += delegate { fGameWindow.Hide(); };
+                fGameWindow.Shown += delegate { fGameWindow.BeginInvoke(new MethodInvoker(fGameWindow.Hide)); };
                 RebEngine.myForm.Show();
             }
             base.Initialize();

@@ -23,11 +23,11 @@ namespace RebellionII.GUI
         /// <summary>
         /// The Team Favoured chooser's value: Even is Default, the others the team of that name.
         /// </summary>
-        public RebellionII.GameObjects.TeamName TeamFavoured
+        public GameObjects.TeamName TeamFavoured
         {
             get
             {
-                return comboBox1.Text == "Even" ? RebellionII.GameObjects.TeamName.Default : (RebellionII.GameObjects.TeamName)System.Enum.Parse(typeof(RebellionII.GameObjects.TeamName), comboBox1.Text);
+                return comboBox1.Text == "Even" ? GameObjects.TeamName.Default : (GameObjects.TeamName)System.Enum.Parse(typeof(GameObjects.TeamName), comboBox1.Text);
             }
         }
 

@@ -133,10 +133,10 @@ namespace RebellionII.Tests
         }
 
         [Theory]
-        [InlineData(10, 0, true)]
-        [InlineData(10, 1, false)]
-        [InlineData(0, 1, true)]
-        [InlineData(0, 2, false)]
+        [InlineData(10, 47, true)]
+        [InlineData(10, 48, false)]
+        [InlineData(100, 89, true)]
+        [InlineData(100, 90, false)]
         public void MissionSucceedsWhenTheRollIsWithinTheChance(int iSuccessChance, int iRoll, bool bExpected)
         {
             Mission mission = new Mission();

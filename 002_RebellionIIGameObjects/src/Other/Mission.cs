@@ -20,26 +20,36 @@ namespace RebellionII.GameObjects.Other
         public TeamName TheTeam { get; set; }
 
         /// <summary>
-        /// Each Mission creates its own Random.
+        /// Each Mission creates its own Random, seeded apart from the clock so that missions made
+        /// in the same tick roll differently.
         /// </summary>
         [ContentSerializerIgnore]
-        Random rollaRandom = new Random();
+        Random rollaRandom = new Random(Guid.NewGuid().GetHashCode());
 
+        [ContentSerializer]
         TargetTeam eTeamTarget { get; set; }
+        [ContentSerializer]
         TargetAction eAction { get; set; }
+        [ContentSerializer]
         TargetType eTargetType { get; set; }
+        [ContentSerializer]
         bool bKeyCharacterMission { get; set; }
+        [ContentSerializer]
         bool bJediMission { get; set; }
+        [ContentSerializer]
         AttributeUsed eAttribute{get;set;}
+        [ContentSerializer]
         int iSuccessChance{get;set;}
+        [ContentSerializer]
         int iTickCount { get; set; }
 
 
         /// <summary>
-        /// The roll is 0 to 99. The threshold a equals 0.95 divided by
-        /// e^(0.03*(iSuccessChance-10)), and the mission succeeds when roll is not above a.
-        /// Example: iSuccessChance 10 gives a = 0.95, so only a roll of 0 succeeds. iSuccessChance
-        /// 0 gives a ≈ 1.28, so rolls 0 and 1 succeed.
+        /// The roll is 0 to 99. The threshold a, in percent, equals 95 divided by
+        /// 1 + e^(-0.03*(iSuccessChance-10)), so it rises with iSuccessChance and stays below 95,
+        /// and the mission succeeds when roll is not above a.
+        /// Example: iSuccessChance 10 gives a = 47.5, so rolls 0 to 47 succeed. iSuccessChance
+        /// 100 gives a ≈ 89.0, so rolls 0 to 89 succeed.
         /// </summary>
         public bool PerformSuccessCalculation()
         {
@@ -48,7 +58,7 @@ namespace RebellionII.GameObjects.Other
 
             int roll = rollaRandom.Next(100);
             double x = 0.03 * (iSuccessChance-10);
-            double a = 0.95 / Math.Pow(2.718281828459045, x);
+            double a = 95 / (1 + Math.Pow(2.718281828459045, -x));
 
             if(roll > a)
             {

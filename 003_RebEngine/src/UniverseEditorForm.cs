@@ -25,7 +25,7 @@ namespace RebEngine
         {
             // The same cached object that GameServer.GenerateUniverse gets.
             testUniverse = RebEngine.ContentManager.Load<Universe>("Content/XML/Universe");
-            currentSelectedPlanet = testUniverse.dUniverse.Keys.First();
+            currentSelectedPlanet = testUniverse.dUniverse.Keys.FirstOrDefault();
 
             XNAPanel = new Panel();
             XNAPanel.Location = new Point(0, 0);
@@ -44,11 +44,12 @@ namespace RebEngine
         }
 
         /// <summary>
-        /// Shows the system whose key is currentSelectedPlanet in the system panel.
+        /// Shows the system whose key is currentSelectedPlanet in the system panel, or nothing in an
+        /// empty universe.
         /// </summary>
         public void UpdateSystemPanel()
         {
-            pgSystemPanel.SelectedObject = testUniverse.dUniverse[currentSelectedPlanet];
+            pgSystemPanel.SelectedObject = testUniverse.dUniverse.ContainsKey(currentSelectedPlanet) ? testUniverse.dUniverse[currentSelectedPlanet] : null;
         }
     }
 }

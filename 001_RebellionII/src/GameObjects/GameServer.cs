@@ -97,21 +97,21 @@ namespace RebellionII.GameObjects
                     x.Value.iNumEnergy = rRandomMe.Next(Properties.GameSettings.Default.RimLow, x.Value.iNumFacilities);
                     iRimNum++;
                 }
-                // Next(100) yields 0..99, so a chance c passes c+1 times in 100. A chance of 0
-                // still gives 1%, and 100 always passes.
-                if (Properties.GameSettings.Default.ChanceJediBonus >= rRandomMe.Next(100) && (x.Value.eSpecials & SystemSpecials.JediBonus) != SystemSpecials.JediBonus)
+                // Next(100) yields 0..99, so a chance c passes c times in 100. A chance of 0
+                // never passes, and 100 always passes.
+                if (Properties.GameSettings.Default.ChanceJediBonus > rRandomMe.Next(100) && (x.Value.eSpecials & SystemSpecials.JediBonus) != SystemSpecials.JediBonus)
                 {
                     x.Value.eSpecials |= SystemSpecials.JediBonus;
                 }
-                if (Properties.GameSettings.Default.ChanceShipBonus >= rRandomMe.Next(100) && (x.Value.eSpecials & SystemSpecials.ShipBonus) != SystemSpecials.ShipBonus)
+                if (Properties.GameSettings.Default.ChanceShipBonus > rRandomMe.Next(100) && (x.Value.eSpecials & SystemSpecials.ShipBonus) != SystemSpecials.ShipBonus)
                 {
                     x.Value.eSpecials |= SystemSpecials.ShipBonus;
                 }
-                if (Properties.GameSettings.Default.ChanceTroopBonus >= rRandomMe.Next(100) && (x.Value.eSpecials & SystemSpecials.TroopBonus) != SystemSpecials.TroopBonus)
+                if (Properties.GameSettings.Default.ChanceTroopBonus > rRandomMe.Next(100) && (x.Value.eSpecials & SystemSpecials.TroopBonus) != SystemSpecials.TroopBonus)
                 {
                     x.Value.eSpecials |= SystemSpecials.TroopBonus;
                 }
-                if (Properties.GameSettings.Default.ChanceFacilityBonus >= rRandomMe.Next(100) && (x.Value.eSpecials & SystemSpecials.FacilityBonus) != SystemSpecials.FacilityBonus)
+                if (Properties.GameSettings.Default.ChanceFacilityBonus > rRandomMe.Next(100) && (x.Value.eSpecials & SystemSpecials.FacilityBonus) != SystemSpecials.FacilityBonus)
                 {
                     x.Value.eSpecials |= SystemSpecials.FacilityBonus;
                 }

@@ -22,8 +22,7 @@ namespace RebellionII.GameScreens
 
             isHost = isServer;
 
-            // The key handler is attached here and never detached in this class, so each new
-            // instance adds another handler.
+            // The key handler is attached here and detached when the screen unloads.
             InputManager.Manager.Input.KeyPress += new TomShane.Neoforce.Controls.KeyEventHandler(HandleInput);
             // Registers a fresh camera in slot One and makes it active; building a second screen
             // replaces what HandleInput moves.
@@ -59,6 +58,7 @@ namespace RebellionII.GameScreens
 
         public override void UnloadContent()
         {
+            InputManager.Manager.Input.KeyPress -= HandleInput;
             base.UnloadContent();
         }
 

@@ -140,9 +140,10 @@ namespace RebellionII.GameScreens
                     case SelectedOption.Option:
                         break;
 
-                    // Each Enter on New builds another window and overwrites newWindow, leaving
-                    // earlier windows still registered.
+                    // Each Enter on New takes the earlier window off before building another.
                     case SelectedOption.New:
+                        if (newWindow != null)
+                            RebEngine.Managers.InputManager.Manager.Remove(newWindow.MainWindow);
                         newWindow = new MessageWindow("Would you like to start a new game or join someone?", "New", "Join");
                         newWindow.btn1.Click += new TomShane.Neoforce.Controls.EventHandler(NewGameGUI);
 

@@ -9,15 +9,14 @@ using Microsoft.Xna.Framework;
 namespace RebellionII.GameScreens
 {
     /// <summary>
-    /// Splash screen that leaves after 8 seconds of total game time or on Enter or Space.
+    /// Splash screen that leaves after 8 seconds of game time or on Enter or Space.
     /// </summary>
     public class SplashScreen : GameScreen
     {
         /// <summary>
-        /// Static and based on TotalGameTime, which counts from game start and not from when this
-        /// screen appeared.
+        /// Seconds of game time since this screen first updated, not since game start.
         /// </summary>
-        static double delta;
+        double delta;
 
         public SplashScreen()
             : base()
@@ -43,17 +42,18 @@ namespace RebellionII.GameScreens
         public override void Update(GameTime gameTime, bool otherScreenHasFocus, bool coveredByOtherScreen)
         {
             base.Update(gameTime, otherScreenHasFocus, coveredByOtherScreen);
-            delta = gameTime.TotalGameTime.TotalSeconds;
+            delta += gameTime.ElapsedGameTime.TotalSeconds;
 
-            // The exit is at 8 seconds, while the caption counts down from 10, so it shows about 2
-            // when the screen leaves.
+            // The exit is at 8 seconds, and the caption counts down the same 8 seconds.
             if (delta > 8)
                 ExitScreen();
 
             // Removing and then re-adding each frame keeps exactly one subscription, because
-            // delegate equality matches the same target and method.
+            // delegate equality matches the same target and method. Once the screen is leaving it
+            // is not re-added, so no key reaches it after it is gone.
             InputManager.Manager.Input.KeyPress -= new TomShane.Neoforce.Controls.KeyEventHandler(Input_KeyPress);
-            InputManager.Manager.Input.KeyPress += new TomShane.Neoforce.Controls.KeyEventHandler(Input_KeyPress);
+            if (ScreenState != ScreenState.TransitionOff)
+                InputManager.Manager.Input.KeyPress += new TomShane.Neoforce.Controls.KeyEventHandler(Input_KeyPress);
         }
 
         void Input_KeyPress(object sender, TomShane.Neoforce.Controls.KeyEventArgs e)
@@ -73,11 +73,12 @@ namespace RebellionII.GameScreens
             FullscreenRectangle = new Rectangle(0, 0, RebEngine.RebEngine.Device.Viewport.Width, 
                 RebEngine.RebEngine.Device.Viewport.Height);
 
-            // Example: at delta 3.4 the caption shows (int)6.6, which is 6.
-            string messageToDisplay = "Press Enter/Space to Continue or wait " + (int)(10 - delta) + " seconds";
+            // Example: at delta 3.4 the caption shows 4.6 rounded up, which is 5.
+            string messageToDisplay = "Press Enter/Space to Continue or wait " + (int)Math.Ceiling(8 - delta) + " seconds";
 
-            // The SaveState mode restores the device render state after End.
-            ScreenManager.SpriteBatch.Begin(SpriteBlendMode.AlphaBlend, SpriteSortMode.Texture, SaveStateMode.SaveState);
+            // The SaveState mode restores the device render state after End; Deferred draws in the
+            // order submitted, so the caption lies over the splash.
+            ScreenManager.SpriteBatch.Begin(SpriteBlendMode.AlphaBlend, SpriteSortMode.Deferred, SaveStateMode.SaveState);
             ScreenManager.SpriteBatch.Draw(TextureManager.GetTexture("splash").BaseTexture as Texture2D, FullscreenRectangle, new Color(i, i, i));
             ScreenManager.SpriteBatch.DrawString(ScreenManager.Font, messageToDisplay,                                         
                                          new Vector2(RebEngine.RebEngine.Device.Viewport.Width / 2 - ScreenManager.Font.MeasureString(messageToDisplay).X / 2 ,

@@ -49,7 +49,6 @@ namespace RebellionII.GameScreens
             projectionMatrix = Matrix.CreateOrthographicOffCenter(0, RebEngine.RebEngine.Width,RebEngine.RebEngine.Height , 0, 1f, 1000.0f);
 
             vertexDeclaration = new VertexDeclaration(RebEngine.RebEngine.Device, VertexPositionColor.VertexElements);
-            vertexDeclaration = new VertexDeclaration(RebEngine.RebEngine.Device, VertexPositionColor.VertexElements);
             basicEffect = new BasicEffect(RebEngine.RebEngine.Device, null);
             basicEffect.VertexColorEnabled = true;
 
@@ -84,8 +83,12 @@ namespace RebellionII.GameScreens
                 }
 
             }
-            vertexBuffer = new VertexBuffer(RebEngine.RebEngine.Device, VertexPositionColor.SizeInBytes * pointList.Count, BufferUsage.None);
-            vertexBuffer.SetData<VertexPositionColor>(pointList.ToArray());
+            // An empty universe has no points, and a buffer of size zero cannot be made.
+            if (pointList.Count != 0)
+            {
+                vertexBuffer = new VertexBuffer(RebEngine.RebEngine.Device, VertexPositionColor.SizeInBytes * pointList.Count, BufferUsage.None);
+                vertexBuffer.SetData<VertexPositionColor>(pointList.ToArray());
+            }
         }
 
         /// <summary>
@@ -110,8 +113,8 @@ namespace RebellionII.GameScreens
 
             }
             // Moves the selected system to the click point, and the lines follow on the next
-            // Update. Throws if currentSelectedPlanet is not a key.
-            if (e.Button == System.Windows.Forms.MouseButtons.Middle)
+            // Update. An empty universe has no selected system to move.
+            if (e.Button == System.Windows.Forms.MouseButtons.Middle && RebEngine.RebEngine.myForm.testUniverse.dUniverse.ContainsKey(RebEngine.RebEngine.myForm.currentSelectedPlanet))
             {
                 int x, y;
                 x = e.Location.X;
@@ -162,6 +165,9 @@ namespace RebellionII.GameScreens
                     }
 
                 }
+                // The previous frame's buffer is released before it is replaced.
+                if (vertexBuffer != null)
+                    vertexBuffer.Dispose();
                 vertexBuffer = new VertexBuffer(RebEngine.RebEngine.Device, VertexPositionColor.SizeInBytes * pointList.Count, BufferUsage.None);
                 vertexBuffer.SetData<VertexPositionColor>(pointList.ToArray());
             }

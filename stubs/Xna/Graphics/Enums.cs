@@ -23,6 +23,7 @@ namespace Microsoft.Xna.Framework.Graphics
 
     public enum SpriteSortMode
     {
+        Deferred = 0,
         Texture = 2,
     }
 

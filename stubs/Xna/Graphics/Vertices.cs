@@ -1,4 +1,6 @@
 // Stand-in for XNA Framework 3.1 (not available here): vertices and vertex buffers.
+using System;
+
 namespace Microsoft.Xna.Framework.Graphics
 {
     public struct VertexElement
@@ -39,13 +41,18 @@ namespace Microsoft.Xna.Framework.Graphics
     }
 
     /// <summary>Keeps nothing: the device draws from the user arrays it is given.</summary>
-    public class VertexBuffer
+    public class VertexBuffer : IDisposable
     {
         public VertexBuffer(GraphicsDevice graphicsDevice, int sizeInBytes, BufferUsage usage)
         {
         }
 
         public void SetData<T>(T[] data) where T : struct
+        {
+        }
+
+        /// <summary>Nothing to release.</summary>
+        public void Dispose()
         {
         }
     }

@@ -19,9 +19,9 @@ namespace RebellionII.Tests
         public void ReadDispatchesOnTheFirstCharacter()
         {
             GameClient.Read(GameClient.SendResearchCompletion(7));
-            foreach (string temp in new[] { GameClient.SendCreate(5, 12), GameClient.SendMove(5, 12, 300), GameClient.SendDestroy(42, 3) })
+            foreach (string sMessage in new[] { GameClient.SendCreate(5, 12), GameClient.SendMove(5, 12, 300), GameClient.SendDestroy(42, 3) })
             {
-                Assert.DoesNotContain("GameClient.cs", Assert.Throws<NotImplementedException>(() => GameClient.Read(temp)).Message);
+                Assert.DoesNotContain("GameClient.cs", Assert.Throws<NotImplementedException>(() => GameClient.Read(sMessage)).Message);
             }
             Assert.Contains("GameClient.cs", Assert.Throws<NotImplementedException>(() => GameClient.Read("9")).Message);
             Assert.Throws<ArgumentOutOfRangeException>(() => GameClient.Read(""));

@@ -40,56 +40,56 @@ namespace RebellionII.GameObjects
 
         #region Read Functions
         /// <summary>
-        /// Handles incoming temp from server
+        /// Handles an incoming message from the server
         /// </summary>
-        /// <param name="temp">the data to process</param>
-        public static void Read(string temp)
+        /// <param name="sMessage">the data to process</param>
+        public static void Read(string sMessage)
         {
             // The first character selects the message type: 0 create, 1 move, 2 destroy, 3
             // research, and anything else throws. An empty string throws from Substring.
-            switch (temp.Substring(0, 1))
+            switch (sMessage.Substring(0, 1))
             { 
                 case "0":
-                    CreateUnit(temp);
+                    CreateUnit(sMessage);
                     break;
                 case "1":
-                    MoveUnit(temp);
+                    MoveUnit(sMessage);
                     break;
                 case "2":
-                    DestroyUnit(temp);
+                    DestroyUnit(sMessage);
                     break;
                 case "3":
-                    CompletedResearch(temp);
+                    CompletedResearch(sMessage);
                     break;
                 default:
                     throw new NotImplementedException("What do you think your doing??? Check GameClient.cs or what is calling it");
             }
         }
 
-        public static void Read(Universe temp)
+        public static void Read(Universe universe)
         {
-            clientUniverse = temp;
+            clientUniverse = universe;
         }
         #endregion
 
         #region read responses
 
-        private static void CompletedResearch(string temp)
+        private static void CompletedResearch(string sMessage)
         {
 
         }
 
-        private static void DestroyUnit(string temp)
-        {
-            throw new NotImplementedException();
-        }
-
-        private static void MoveUnit(string temp)
+        private static void DestroyUnit(string sMessage)
         {
             throw new NotImplementedException();
         }
 
-        private static void CreateUnit(string temp)
+        private static void MoveUnit(string sMessage)
+        {
+            throw new NotImplementedException();
+        }
+
+        private static void CreateUnit(string sMessage)
         {
             throw new NotImplementedException();
         }
@@ -99,44 +99,28 @@ namespace RebellionII.GameObjects
         //ALL SEND FUNCTIONS RETURN THE RIGHT SIZE!
         public static string SendCreate(int unitTypeID, int planetID)
         {
-            string temp = "";
-
-            // Layout is a 1-character type followed by 8-character right-padded fields, for
+            // Layout is a 1-character type followed by 8-character right-aligned fields, for
             // example 5 and 12 giving "0", seven spaces, "5", six spaces, "12" (17 characters).
             // Values longer than 8 digits are not truncated and lengthen the message.
-            temp = "0" + unitTypeID.ToString().PadLeft(8, ' ') + planetID.ToString().PadLeft(8,' ');
-
-            return temp;
+            return "0" + unitTypeID.ToString().PadLeft(8, ' ') + planetID.ToString().PadLeft(8,' ');
         }
 
         public static string SendMove(int unitTypeID, int planetID, int timeToPlanet)
         {
-            string temp = "";
-
             // 1 + 3×8 = 25 characters.
-            temp = "1" + unitTypeID.ToString().PadLeft(8, ' ') + planetID.ToString().PadLeft(8, ' ') + timeToPlanet.ToString().PadLeft(8, ' ');
-
-            return temp;
+            return "1" + unitTypeID.ToString().PadLeft(8, ' ') + planetID.ToString().PadLeft(8, ' ') + timeToPlanet.ToString().PadLeft(8, ' ');
         }
 
         public static string SendDestroy(int unitInstanceID, int planetID)
         {
-            string temp = "";
-
             // 17 characters, the same layout as a create message.
-            temp = "2" + unitInstanceID.ToString().PadLeft(8, ' ') + planetID.ToString().PadLeft(8, ' ');
-
-            return temp;
+            return "2" + unitInstanceID.ToString().PadLeft(8, ' ') + planetID.ToString().PadLeft(8, ' ');
         }
 
         public static string SendResearchCompletion(int researchID)
         {
-            string temp = "";
-
             // 9 characters, for example "3" followed by seven spaces and "7".
-            temp = "3" + researchID.ToString().PadLeft(8,' ');
-
-            return temp;
+            return "3" + researchID.ToString().PadLeft(8,' ');
         }
         #endregion
     }

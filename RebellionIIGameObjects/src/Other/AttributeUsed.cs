@@ -1,3 +1,4 @@
 namespace RebellionII.GameObjects.Other
 {
+    public enum AttributeUsed{Combat, Leadership, Espionage, Diplomacy, Research};
 }

@@ -7,8 +7,6 @@ namespace RebellionII.GameObjects.Other
     [Flags]public enum TargetTeam{Own, Neutral, Enemy};
     [Flags]public enum TargetType{Unit, System, Character};
 
-    public enum AttributeUsed{Combat, Leadership, Espionage, Diplomacy, Research};
-
     /// <summary>
     /// A mission type and its success roll.
     /// </summary>
@@ -58,7 +56,7 @@ namespace RebellionII.GameObjects.Other
 
             int roll = rollaRandom.Next(100);
             double x = 0.03 * (iSuccessChance-10);
-            double a = 95 / (1 + Math.Pow(2.718281828459045, -x));
+            double a = 95 / (1 + Math.Pow(Math.E, -x));
 
             if(roll > a)
             {

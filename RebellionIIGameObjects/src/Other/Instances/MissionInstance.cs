@@ -27,9 +27,9 @@ namespace RebellionII.GameObjects.Other.Instances
 
 
 
-        public MissionInstance(int GUID)
+        public MissionInstance(int referenceID)
         {
-            iReferenceID = GUID;
+            iReferenceID = referenceID;
         }
 
         public MissionInstance()

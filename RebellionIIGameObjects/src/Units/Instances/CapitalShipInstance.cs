@@ -11,9 +11,9 @@ namespace RebellionII.GameObjects.Units.Instances
         List<UnitInstance> lFighters;
         List<Character> lCharacters;
 
-        public CapitalShipInstance(int GUID) : base (GUID)
+        public CapitalShipInstance(int referenceID) : base (referenceID)
         {
-            iReferenceID = GUID;
+            iReferenceID = referenceID;
         }
 
         public CapitalShipInstance(CapitalShip tempUnit):base(tempUnit)

@@ -50,25 +50,25 @@ namespace RebellionII.GameObjects.Units.Instances
         }
 
         /// <summary>
-        /// GUID becomes the reference id, and the copy gets the next unique id.
+        /// The copy refers to the unit type with that id and gets the next unique id.
         /// </summary>
-        public UnitInstance(int GUID)
+        public UnitInstance(int referenceID)
         {
             iUniqueID = lastIDAssigned;
-            iReferenceID = GUID;
+            iReferenceID = referenceID;
             lastIDAssigned++;
         }
 
 
 
-        public UnitInstance(BaseUnit tempUnit, State temp)
+        public UnitInstance(BaseUnit tempUnit, State eState)
         {
             if (tempUnit is CapitalShip)
             {
                 throw(new NotSupportedException("Do not call UnitInstance with a CapitalShip. Use CapShipInstance"));
             }
 
-            eCurrentState = temp;
+            eCurrentState = eState;
             iReferenceID = tempUnit.iUniqueID;
         }
 

@@ -37,9 +37,8 @@ namespace RebellionII.GUI
         /// </summary>
         public TeamSelection(bool readOnly)
         {
-            // Flipped so it can be used directly as the choosers' Enabled value: read-only true
-            // gives Enabled false.
-            readOnly = !readOnly;
+            // The choosers' Enabled value: read-only true gives Enabled false.
+            bool bEnabled = !readOnly;
             MainWindow = new Window(InputManager.Manager);
             MainWindow.Init();
             MainWindow.Name = "window1";
@@ -84,7 +83,7 @@ namespace RebellionII.GUI
             comboBox1.Items.Add("Empire");
             comboBox1.Items.Add("Alliance");
             comboBox1.Items.Add("Even");
-            comboBox1.Enabled = readOnly;
+            comboBox1.Enabled = bEnabled;
 
             // Unlike the first chooser, this one and the next get no items here.
             comboBox2 = new ComboBox(InputManager.Manager);
@@ -96,7 +95,7 @@ namespace RebellionII.GUI
             comboBox2.Width = 100;
             comboBox2.Height = 20;
             comboBox2.Parent = MainWindow;
-            comboBox2.Enabled = readOnly;
+            comboBox2.Enabled = bEnabled;
 
             comboBox3 = new ComboBox(InputManager.Manager);
             comboBox3.Init();
@@ -107,7 +106,7 @@ namespace RebellionII.GUI
             comboBox3.Width = 100;
             comboBox3.Height = 20;
             comboBox3.Parent = MainWindow;
-            comboBox3.Enabled = readOnly;
+            comboBox3.Enabled = bEnabled;
 
             // Each label sits 95 px left of the chooser with the same Top, forming rows at 385,
             // 440 and 500.

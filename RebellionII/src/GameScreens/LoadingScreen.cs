@@ -33,9 +33,8 @@ namespace RebellionII.GameScreens
         {
             Viewport view = RebEngine.RebEngine.Device.Viewport;
             Microsoft.Xna.Framework.Rectangle FullScreenRectangle = new Microsoft.Xna.Framework.Rectangle(0, 0, view.Width, view.Height);
-            // Unlike the other screens, the transition alpha is read here but not applied, so the
-            // background draws at full brightness.
-            byte i = this.TransitionAlpha;
+            // Unlike the other screens, the transition alpha is not applied, so the background
+            // draws at full brightness.
 
             ScreenManager.SpriteBatch.Begin();
             ScreenManager.SpriteBatch.Draw(TextureManager.GetTexture("background").BaseTexture as Texture2D, FullScreenRectangle, Microsoft.Xna.Framework.Graphics.Color.White);

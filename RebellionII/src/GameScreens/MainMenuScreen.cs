@@ -20,7 +20,7 @@ namespace RebellionII.GameScreens
         private const string texture = "background";
         SelectedOption currentSelection;
         Color cNew, cLoad, cOption, cExit;
-        float tempFloat;
+        float fHighlightAlpha;
         #endregion
 
         MessageWindow newWindow;
@@ -71,14 +71,14 @@ namespace RebellionII.GameScreens
 
             // Sine at 4 radians per second, scaled to -0.25..0.25 and then shifted to 0.5..1.0,
             // the alpha of the pulsing highlight.
-            tempFloat = (float)Math.Sin(gameTime.TotalGameTime.TotalSeconds * 4.0f) / 4;
-            tempFloat += .75f;
+            fHighlightAlpha = (float)Math.Sin(gameTime.TotalGameTime.TotalSeconds * 4.0f) / 4;
+            fHighlightAlpha += .75f;
 
             // Exactly one entry pulses yellow and the other three are reset to white every frame.
             switch (currentSelection)
             {
                 case SelectedOption.New:
-                    cNew = new Color(Color.Yellow, tempFloat);
+                    cNew = new Color(Color.Yellow, fHighlightAlpha);
                     cOption = Color.White;
                     cLoad = Color.White;
                     cExit = Color.White;
@@ -87,19 +87,19 @@ namespace RebellionII.GameScreens
                     cOption = Color.White;
                     cNew = Color.White;
                     cExit = Color.White;
-                    cLoad = new Color(Color.Yellow, tempFloat);
+                    cLoad = new Color(Color.Yellow, fHighlightAlpha);
                     break;
                 case SelectedOption.Option:
                     cLoad = Color.White;
                     cNew = Color.White;
                     cExit = Color.White;
-                    cOption = new Color(Color.Yellow, tempFloat);
+                    cOption = new Color(Color.Yellow, fHighlightAlpha);
                     break;
                 case SelectedOption.Exit:
                     cOption = Color.White;
                     cNew = Color.White;
                     cLoad = Color.White;
-                    cExit = new Color(Color.Yellow, tempFloat);
+                    cExit = new Color(Color.Yellow, fHighlightAlpha);
                     break;
                 default:
                     break;
@@ -208,7 +208,7 @@ namespace RebellionII.GameScreens
         private void AttemptJoin(object sender, TomShane.Neoforce.Controls.EventArgs e)
         {
             // The typed text is passed on without any parsing or validation.
-            RebEngine.Managers.NetClientManager.Init(basicInputWindow.txtBox.Text.ToString());
+            RebEngine.Managers.NetClientManager.Init(basicInputWindow.txtBox.Text);
 
             basicInputWindow.MainWindow.Close();
 

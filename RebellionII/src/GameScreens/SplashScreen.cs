@@ -16,7 +16,7 @@ namespace RebellionII.GameScreens
         /// <summary>
         /// Seconds of game time since this screen first updated, not since game start.
         /// </summary>
-        double delta;
+        double dElapsed;
 
         public SplashScreen()
             : base()
@@ -42,10 +42,10 @@ namespace RebellionII.GameScreens
         public override void Update(GameTime gameTime, bool otherScreenHasFocus, bool coveredByOtherScreen)
         {
             base.Update(gameTime, otherScreenHasFocus, coveredByOtherScreen);
-            delta += gameTime.ElapsedGameTime.TotalSeconds;
+            dElapsed += gameTime.ElapsedGameTime.TotalSeconds;
 
             // The exit is at 8 seconds, and the caption counts down the same 8 seconds.
-            if (delta > 8)
+            if (dElapsed > 8)
                 ExitScreen();
 
             // Removing and then re-adding each frame keeps exactly one subscription, because
@@ -73,8 +73,8 @@ namespace RebellionII.GameScreens
             FullscreenRectangle = new Rectangle(0, 0, RebEngine.RebEngine.Device.Viewport.Width, 
                 RebEngine.RebEngine.Device.Viewport.Height);
 
-            // Example: at delta 3.4 the caption shows 4.6 rounded up, which is 5.
-            string messageToDisplay = "Press Enter/Space to Continue or wait " + (int)Math.Ceiling(8 - delta) + " seconds";
+            // Example: at 3.4 seconds the caption shows 4.6 rounded up, which is 5.
+            string messageToDisplay = "Press Enter/Space to Continue or wait " + (int)Math.Ceiling(8 - dElapsed) + " seconds";
 
             // The SaveState mode restores the device render state after End; Deferred draws in the
             // order submitted, so the caption lies over the splash.
